@@ -85,6 +85,7 @@ namespace Hardcore_Pong
         public Game1()
         {
             graphics = new GraphicsDeviceManager(this);
+            graphics.PreferredBackBufferHeight = 600;
             Content.RootDirectory = "Content";
 
             // Create the gamer services component, and add it to Game1.Components list:
@@ -283,12 +284,12 @@ namespace Hardcore_Pong
                 case GameState.InGame:
                     if (!Pause)
                     {
-                        // Seconds is only the 0–59 part of the running real time, so % 300 leaves
+                        // Seconds is only the 0–59 part of the running game time, so % 300 leaves
                         // it unchanged. The test therefore holds for the whole first second of
                         // every minute. Because lastMode equals newMode after each pass, every
                         // frame in that second draws a new mode. The last one drawn stays until
                         // the next minute.
-                        if (gameTime.TotalRealTime.Seconds % 300 < 1)
+                        if (gameTime.TotalGameTime.Seconds % 300 < 1)
                         {
                             // newMode and lastMode both start at 0, so the first switch in a run
                             // always leaves Normal. Next(100) % 7 yields 0 and 1 fifteen times in
@@ -1016,11 +1017,14 @@ namespace Hardcore_Pong
                                 break;
                         }
                         // Milliseconds runs 0–999, so this fires only on a frame whose millisecond
-                        // part is exactly 0, 207, 414, 621 or 828. At roughly 16 ms per frame,
-                        // hitting one of those values is a matter of chance. The < 10 test caps
+                        // part is exactly 0, 207, 414, 621 or 828. The game clock steps a fixed
+                        // 166667 ticks (just over 1/60 s) a frame, so for the first 500 seconds
+                        // of running time only 0 is met, once a second; then the 20 extra ticks a
+                        // second move the frames off it, and much later onto the other values.
+                        // The < 10 test caps
                         // the speed at 10, and each serve sets it back to 3 (6 in Dodge). fBall1
                         // and fBall2 move by Ball.theSpeed, so they speed up along with it.
-                        if (Ball.theSpeed.X < 10 && gameTime.TotalRealTime.Milliseconds % 207 < 1)
+                        if (Ball.theSpeed.X < 10 && gameTime.TotalGameTime.Milliseconds % 207 < 1)
                         {
                             Ball.theSpeed.X = Ball.theSpeed.X + 1;
                             Ball.theSpeed.Y = Ball.theSpeed.Y + 1;

@@ -42,24 +42,24 @@ namespace Tests
         public static Session Run(Func<Session, IEnumerable> script, bool gameExits = false)
         {
             Session session;
-            using (Game1 game = new Game1())
+            try
             {
-                session = new Session(game);
-                session.scripts.Push(script(session).GetEnumerator());
-                game.Components.Add(session);
-                try
+                using (Game1 game = new Game1())
                 {
+                    session = new Session(game);
+                    session.scripts.Push(script(session).GetEnumerator());
+                    game.Components.Add(session);
                     game.Run();
                 }
-                finally
-                {
-                    // Two statics outlive a game: a dead GL context MonoGame would delete after
-                    // SDL closed the display, and the sound system's failed state.
-                    ((IList)typeof(GraphicsDevice).GetField("_disposeContexts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
-                }
             }
-            FieldInfo soundState = typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static);
-            soundState.SetValue(null, Enum.ToObject(soundState.FieldType, 0));
+            finally
+            {
+                // Two statics outlive a game: a dead GL context MonoGame would delete after SDL
+                // closed the display, and the sound system's closed state.
+                ((IList)typeof(GraphicsDevice).GetField("_disposeContexts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+                FieldInfo soundState = typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static);
+                soundState.SetValue(null, Enum.ToObject(soundState.FieldType, 0));
+            }
             Assert.True(session.Finished != gameExits, gameExits ? "the game did not exit" : "the game exited before the script ended");
             return session;
         }
@@ -113,6 +113,21 @@ namespace Tests
             yield return null;
         }
 
+        /// <summary>From the menu's item 0: A starts a match, and the next frame serves.</summary>
+        public IEnumerable StartMatch()
+        {
+            return Press(A);
+        }
+
+        /// <summary>Puts a sprite at a position, heading in a direction.</summary>
+        public Sprite Put(string sprite, float x, float y, float dx = 0, float dy = 0)
+        {
+            Sprite placed = Sprite(sprite);
+            placed.Position = new Vector2(x, y);
+            placed.theDirection = new Vector2(dx, dy);
+            return placed;
+        }
+
         /// <summary>Runs Game1's own Update once more in this frame, at a game time of the test's choosing.</summary>
         public void UpdateAt(TimeSpan totalGameTime)
         {
@@ -123,7 +138,7 @@ namespace Tests
 
         public T Get<T>(string field)
         {
-            return (T)typeof(Game1).GetField(field, Private).GetValue(Game1);
+            return (T)Internal(Game1, field);
         }
 
         public void Set(string field, object value)

@@ -26,7 +26,6 @@ namespace Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        public readonly Game1 Game1;
         public bool Finished;
         readonly Stack<IEnumerator> scripts = new Stack<IEnumerator>();
         int wait;
@@ -35,7 +34,11 @@ namespace Tests
         Session(Game1 game)
             : base(game)
         {
-            Game1 = game;
+        }
+
+        Game1 Game1
+        {
+            get { return (Game1)Game; }
         }
 
         /// <summary>Starts a game as Program.Main does and runs the script in it.</summary>

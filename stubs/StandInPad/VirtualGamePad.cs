@@ -36,6 +36,7 @@ namespace StandInPad
         public void SetButton(int button, bool pressed)
         {
             SDL_JoystickSetVirtualButton(joystick, button, (byte)(pressed ? 1 : 0));
+            SDL_JoystickUpdate();
         }
 
         /// <summary>
@@ -45,6 +46,7 @@ namespace StandInPad
         public void SetLeftStickY(float y)
         {
             SDL_JoystickSetVirtualAxis(joystick, LeftStickY, (short)(y > 0 ? -32768 * y : -32767 * y));
+            SDL_JoystickUpdate();
         }
 
         const string Sdl = "libSDL2-2.0.so.0";
@@ -60,5 +62,10 @@ namespace StandInPad
 
         [DllImport(Sdl)]
         static extern int SDL_JoystickSetVirtualAxis(IntPtr joystick, int axis, short value);
+
+        // Hands a set value on to the state the game reads now, not at SDL's next event pump:
+        // a slow frame makes MonoGame run several Updates with no pump between them.
+        [DllImport(Sdl)]
+        static extern void SDL_JoystickUpdate();
     }
 }

@@ -56,8 +56,8 @@ namespace Hardcore_Pong
 
         GameType gameMode = GameType.Normal;
 
-        KeyboardState pK = Keyboard.GetState();
-        KeyboardState cK;
+        KeyboardState previousKeyboardState = Keyboard.GetState();
+        KeyboardState currentKeyboardState;
 
         /// <summary>
         /// Start is true while a serve is pending; the mode code picks a direction and speed, then
@@ -66,9 +66,9 @@ namespace Hardcore_Pong
         bool Start = true;
         bool Pause = false;
         /// <summary>
-        /// pS holds the previous frame's pad state, used to detect presses.
+        /// previousGamePadState holds the previous frame's pad state, used to detect presses.
         /// </summary>
-        GamePadState pS, gamePadState = GamePad.GetState(PlayerIndex.One);
+        GamePadState previousGamePadState, gamePadState = GamePad.GetState(PlayerIndex.One);
 
         AudioEngine audioEngine;
         WaveBank waveBank;
@@ -172,13 +172,13 @@ namespace Hardcore_Pong
                 this.Exit();
 
 
-            cK = Keyboard.GetState();
+            currentKeyboardState = Keyboard.GetState();
             gamePadState = GamePad.GetState(PlayerIndex.One);
 
             // Start is compared with the previous frame's state, so holding it toggles only once.
-            // Each state branch copies gamePadState into pS at its end; without that, every held
-            // button would act again each frame.
-            if (gamePadState.Buttons.Start == ButtonState.Pressed && pS.Buttons.Start == ButtonState.Released)
+            // Each state branch copies gamePadState into previousGamePadState at its end; without
+            // that, every held button would act again each frame.
+            if (gamePadState.Buttons.Start == ButtonState.Pressed && previousGamePadState.Buttons.Start == ButtonState.Released)
             {
                 if (!Pause)
                 {
@@ -213,7 +213,7 @@ namespace Hardcore_Pong
                     // A move counts only when the previous frame's stick was at rest or pushed the
                     // other way, so holding the stick steps once. Navigation is frozen while the
                     // help screen is up, which leaves A on item 1 to close it.
-                    if (gamePadState.ThumbSticks.Left.Y < 0 && pS.ThumbSticks.Left.Y > -0.001f && HowTo.Visible != true)
+                    if (gamePadState.ThumbSticks.Left.Y < 0 && previousGamePadState.ThumbSticks.Left.Y > -0.001f && HowTo.Visible != true)
                     {
                         if (Menu == 2)
                         {
@@ -224,7 +224,7 @@ namespace Hardcore_Pong
                             Menu++;
                         }
                     }
-                    else if (gamePadState.ThumbSticks.Left.Y > 0 && pS.ThumbSticks.Left.Y < 0.001f && HowTo.Visible != true)
+                    else if (gamePadState.ThumbSticks.Left.Y > 0 && previousGamePadState.ThumbSticks.Left.Y < 0.001f && HowTo.Visible != true)
                     {
                         if (Menu == 0)
                         {
@@ -238,7 +238,7 @@ namespace Hardcore_Pong
 
                     // The game-over branch always pauses Music. So after the first match Resume is
                     // used here, and Play runs on this cue only once.
-                    if (gamePadState.Buttons.A == ButtonState.Pressed && pS.Buttons.A == ButtonState.Released && Menu == 0)
+                    if (gamePadState.Buttons.A == ButtonState.Pressed && previousGamePadState.Buttons.A == ButtonState.Released && Menu == 0)
                     {
                         Ball.Position.X = 375;
                         Ball.Position.Y = 275;
@@ -255,7 +255,7 @@ namespace Hardcore_Pong
                         currentGameState = GameState.InGame;
                         gameMode = GameType.Normal;
                     }
-                    else if (gamePadState.Buttons.A == ButtonState.Pressed && pS.Buttons.A == ButtonState.Released && Menu == 1)
+                    else if (gamePadState.Buttons.A == ButtonState.Pressed && previousGamePadState.Buttons.A == ButtonState.Released && Menu == 1)
                     {
                         // Opening help hides the ball cursor and the background; the next press
                         // shows them again.
@@ -273,12 +273,12 @@ namespace Hardcore_Pong
                         }
 
                     }
-                    else if (gamePadState.Buttons.A == ButtonState.Pressed && pS.Buttons.A == ButtonState.Released && Menu == 2)
+                    else if (gamePadState.Buttons.A == ButtonState.Pressed && previousGamePadState.Buttons.A == ButtonState.Released && Menu == 2)
                     {
                         Exit();
                     }
-                    pK = cK;
-                    pS = gamePadState;
+                    previousKeyboardState = currentKeyboardState;
+                    previousGamePadState = gamePadState;
                     break;
 
                 case GameState.InGame:
@@ -1037,13 +1037,13 @@ namespace Hardcore_Pong
                         }
                     }
 
-                    // pS is saved even while paused, so the Start press that unpauses counts as a
-                    // new press rather than a held one.
-                    pS = gamePadState;
+                    // previousGamePadState is saved even while paused, so the Start press that
+                    // unpauses counts as a new press rather than a held one.
+                    previousGamePadState = gamePadState;
                     break;
 
                 case GameState.GameOver:
-                    if (gamePadState.Buttons.A == ButtonState.Pressed && pS.Buttons.A == ButtonState.Released)
+                    if (gamePadState.Buttons.A == ButtonState.Pressed && previousGamePadState.Buttons.A == ButtonState.Released)
                     {
                         // Scores and mode are reset here, but paddle positions, ball speed and
                         // lastMode carry over. The next serve sets the speed again.
@@ -1054,7 +1054,7 @@ namespace Hardcore_Pong
                         gameMode = GameType.Normal;
                         currentGameState = GameState.Start;
                     }
-                    pS = gamePadState;
+                    previousGamePadState = gamePadState;
                     break;
             }
 

@@ -1019,9 +1019,8 @@ namespace Hardcore_Pong
                         // Milliseconds runs 0–999, so this fires only on a frame whose millisecond
                         // part is exactly 0, 207, 414, 621 or 828. The game clock steps a fixed
                         // 166667 ticks (just over 1/60 s) a frame, so for the first 500 seconds
-                        // of running time only 0 is met, once a second; then the 20 extra ticks a
-                        // second move the frames off it, and much later onto the other values.
-                        // The < 10 test caps
+                        // of running time only 0 is met, once a second; then the frames drift off
+                        // it, and much later onto the other values. The < 10 test caps
                         // the speed at 10, and each serve sets it back to 3 (6 in Dodge). fBall1
                         // and fBall2 move by Ball.theSpeed, so they speed up along with it.
                         if (Ball.theSpeed.X < 10 && gameTime.TotalGameTime.Milliseconds % 207 < 1)

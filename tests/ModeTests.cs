@@ -24,7 +24,7 @@ namespace Tests
                 for (int frame = 0; frame < 60; frame++)
                 {
                     string last = s.Name("gameMode");
-                    s.UpdateAt(new TimeSpan(0, 0, 2, 0) + TimeSpan.FromTicks(166667 * frame));
+                    s.UpdateAt(new TimeSpan(0, 0, 2, 0) + s.Game.TargetElapsedTime * frame);
                     Assert.NotEqual(last, s.Name("gameMode"));
                     Assert.Equal(s.Get<int>("newMode"), (int)s.Get<object>("gameMode"));
                     drawn.Add(s.Name("gameMode"));

@@ -135,7 +135,7 @@ namespace Tests
         public void UpdateAt(TimeSpan totalGameTime)
         {
             stepping = true;
-            Invoke("Update", new GameTime(totalGameTime, TimeSpan.FromTicks(166667)));
+            Invoke("Update", new GameTime(totalGameTime, Game.TargetElapsedTime));
             stepping = false;
         }
 
